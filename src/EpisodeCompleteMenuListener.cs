@@ -17,7 +17,7 @@ public class EpisodeCompleteMenuListener : MonoBehaviour {
 		// unlocked one. The next episode is unlocked only then and only if this is not the last
 		// episode, and COINS_TO_SKIP_LEVEL is charged for it.
 		if(ControllerScript.CURRENT_PLAYING_EPISODE <= ControllerScript.getMaximumUnlockEpisode()  && ControllerScript.CURRENT_PLAYING_EPISODE+1 > ControllerScript.getMaximumUnlockEpisode()
-			&&ControllerScript.CURRENT_PLAYING_EPISODE <ControllerScript.TOTAL_NUMBER_OF_EPISODES)
+			&&ControllerScript.CURRENT_PLAYING_EPISODE <GameConstants.TOTAL_NUMBER_OF_EPISODES)
 		{
 			ControllerScript.setMaximumUnlockEpisode(ControllerScript.CURRENT_PLAYING_EPISODE+1);
 			GameConstants.updateCoins(GameConstants.getCoins() - ControllerScript.COINS_TO_SKIP_LEVEL);
