@@ -44,7 +44,7 @@ public class GamePlayManager : MonoBehaviour {
 						{ "levelHigh", ControllerScript.CURRENT_PLAYING_LEVEL}
 					});
 			Debug.Log(" if........"+ControllerScript.CURRENT_PLAYING_LEVEL);
-		} else if(GameConstants.MapLevelNo>GameConstants.initialMaximumLevelPlayed)
+		} else if(GameConstants.MapLevelNo<=30 && GameConstants.MapLevelNo>GameConstants.initialMaximumLevelPlayed)
 		{
 			Debug.Log("else if........"+ControllerScript.CURRENT_PLAYING_LEVEL);
 			GameConstants.initialMaximumLevelPlayed++;

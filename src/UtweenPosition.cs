@@ -12,9 +12,9 @@ public class UtweenPosition : MonoBehaviour
 	
 	void Reset()
 	{
-		// Seeds both ends from the world position when the component is added or reset, so the
-		// tween does nothing until To changes.
-		From = gameObject.transform.position;
+		// Seeds both ends from the position in the tween's space (local or world) when the
+		// component is added or reset, so the tween does nothing until To changes.
+		From = isLocal ? gameObject.transform.localPosition : gameObject.transform.position;
 		To = From;
 	}
 	
@@ -28,7 +28,8 @@ public class UtweenPosition : MonoBehaviour
                                             "Time",time,
                                             "looptype",type.ToString(),
 		                                    "easetype","linear",
-		                                     "ignoretimescale",ignoreTimeScale));
+		                                     "ignoretimescale",ignoreTimeScale,
+		                                     "islocal",isLocal));
 	}
 	
 	void Update ()

@@ -16,9 +16,12 @@ public class UtweenRotation : MonoBehaviour
 
     void Start()
     {
-        // Snaps to From as Euler angles first, so the rotation always begins at From rather than
-        // at the current pose.
-        gameObject.transform.rotation = Quaternion.Euler(From);
+        // Snaps to From as Euler angles first, in the tween's space (local or world), so the
+        // rotation always begins at From rather than at the current pose.
+        if (isLocal)
+            gameObject.transform.localRotation = Quaternion.Euler(From);
+        else
+            gameObject.transform.rotation = Quaternion.Euler(From);
         iTween.RotateTo(gameObject,iTween.Hash("x",To.x,
                                             "y",To.y,
                                             "z",To.z,
@@ -26,7 +29,8 @@ public class UtweenRotation : MonoBehaviour
                                             "Time",time,
                                             "looptype",type.ToString(),
 		                                    "easetype","linear",
-		                                     "ignoretimescale",ignoreTimeScale));
+		                                     "ignoretimescale",ignoreTimeScale,
+		                                     "islocal",isLocal));
     }
 
     void Update()

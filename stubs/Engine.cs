@@ -177,6 +177,7 @@ namespace UnityEngine
 		public Vector3 position;
 		public Vector3 localPosition;
 		public Quaternion rotation;
+		public Quaternion localRotation;
 		public Vector3 localScale = new Vector3(1, 1, 1);
 		internal readonly List<Transform> children = new List<Transform>();
 		Transform parentTransform;

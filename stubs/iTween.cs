@@ -20,14 +20,21 @@ public class iTween
 		receiver.SendMessage((string)args["onupdate"], args["to"]);
 	}
 
+	/// <summary>Moves the local position where "islocal" is true, else the world position.</summary>
 	public static void MoveTo(GameObject target, Hashtable args)
 	{
-		target.transform.position = End(args, target.transform.position);
+		if (IsLocal(args))
+			target.transform.localPosition = End(args, target.transform.localPosition);
+		else
+			target.transform.position = End(args, target.transform.position);
 	}
 
 	public static void RotateTo(GameObject target, Hashtable args)
 	{
-		target.transform.rotation = Quaternion.Euler(End(args, target.transform.rotation.eulerAngles));
+		if (IsLocal(args))
+			target.transform.localRotation = Quaternion.Euler(End(args, target.transform.localRotation.eulerAngles));
+		else
+			target.transform.rotation = Quaternion.Euler(End(args, target.transform.rotation.eulerAngles));
 	}
 
 	public static void ScaleTo(GameObject target, Hashtable args)
@@ -43,6 +50,11 @@ public class iTween
 	/// <summary>Shakes around the present scale, where it ends.</summary>
 	public static void ShakeScale(GameObject target, Hashtable args)
 	{
+	}
+
+	static bool IsLocal(Hashtable args)
+	{
+		return args.ContainsKey("islocal") && (bool)args["islocal"];
 	}
 
 	static Vector3 End(Hashtable args, Vector3 start)

@@ -46,6 +46,10 @@ public class PlayTests : GameTest
 		Assert.Equal(32, GameConstants.getMaximumLevelPlayed());
 		Assert.Equal(0, GameConstants.getinitialMaximumLevelPlayed());
 		Assert.Contains("levelHigh=33", Printed);
+		ControllerScript.CURRENT_PLAYING_LEVEL = 31;
+		Scenes.Add<GamePlayManager>("GamePlayManager").instantiateLevel();
+		Assert.Equal(0, GameConstants.getinitialMaximumLevelPlayed());
+		Assert.DoesNotContain("level=31", Printed);
 
 		GameConstants.saveinitialMaximumLevelPlayed(5);
 		ControllerScript.CURRENT_PLAYING_LEVEL = 4;

@@ -157,12 +157,12 @@ public class ShopTests : GameTest
 	public void TweenComponentsEndAtTheirTargets()
 	{
 		UtweenPosition move = Scenes.Add<UtweenPosition>("Move");
-		move.transform.position = new Vector3(1, 2, 3);
+		move.transform.localPosition = new Vector3(1, 2, 3);
 		Scenes.Send("Reset", move);
 		Assert.Equal(new Vector3(1, 2, 3), move.To);
 		move.To = new Vector3(4, 5, 6);
 		Scenes.Send("Start", move);
-		Assert.Equal(new Vector3(4, 5, 6), move.transform.position);
+		Assert.Equal(new Vector3(4, 5, 6), move.transform.localPosition);
 
 		UtweenScale scale = Scenes.Add<UtweenScale>("Scale");
 		Scenes.Send("Reset", scale);
@@ -174,7 +174,7 @@ public class ShopTests : GameTest
 		UtweenRotation rotate = Scenes.Add<UtweenRotation>("Rotate");
 		rotate.To = new Vector3(0, 90, 0);
 		Scenes.Send("Start", rotate);
-		Assert.Equal(Quaternion.Euler(0, 90, 0), rotate.transform.rotation);
+		Assert.Equal(Quaternion.Euler(0, 90, 0), rotate.transform.localRotation);
 	}
 
 	[Fact]
