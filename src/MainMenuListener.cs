@@ -52,11 +52,11 @@ public class MainMenuListener : MonoBehaviour {
 	public void unlockAll() {
 		
 		
-		ControllerScript.setMaximumUnlockEpisode (3);
+		ControllerScript.setMaximumUnlockEpisode (GameConstants.TOTAL_NUMBER_OF_EPISODES);
 
-		for (int i = 1; i <= 3; i++) {
+		for (int i = 1; i <= GameConstants.TOTAL_NUMBER_OF_EPISODES; i++) {
 			ControllerScript.CURRENT_PLAYING_EPISODE=i;
-			ControllerScript.setMaximumUnlockLevel (12);
+			ControllerScript.setMaximumUnlockLevel (GameConstants.TOTAL_NUMBER_OF_LEVELS_PER_EPISODE);
 		}
 	}
 
