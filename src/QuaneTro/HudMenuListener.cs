@@ -119,11 +119,11 @@ namespace QuaneTro
 					valuepowercheck = true;
 				}
 				if (powerBar.GetComponent<Image>().fillAmount < 1 && valuepowercheck) {
-					powerBar.GetComponent<Image>().fillAmount += 1.0f *0.5f* Time.deltaTime;				
+					powerBar.GetComponent<Image>().fillAmount += 0.5f * Time.deltaTime;				
 				}
 				else {
 					valuepowercheck=false;
-					powerBar.GetComponent<Image>().fillAmount -= 1.0f*0.5f* Time.deltaTime;
+					powerBar.GetComponent<Image>().fillAmount -= 0.5f * Time.deltaTime;
 				}
 			}
 			updateCoins ();
@@ -134,16 +134,7 @@ namespace QuaneTro
 			ControllerScript.Current_no_of_strokes = GameConstants.parLevel [ControllerScript.CURRENT_PLAYING_LEVEL - 1] - m_gameScript.getNomStrokes();
 			if (GameConstants.parLevel [ControllerScript.CURRENT_PLAYING_LEVEL - 1] - m_gameScript.getNomStrokes () <= 1) {
 				
-				if(GameConstants.parLevel[ControllerScript.CURRENT_PLAYING_LEVEL-1] - m_gameScript.getNomStrokes() <= 1)
-				{
-					
-					buyStrokeButton.SetActive(true);
-				}
-				else{
-					
-					buyStrokeButton.SetActive(false);
-				}
-			} else {
+				buyStrokeButton.SetActive(true);
 			}
 			
 			if(Input.GetKeyDown(KeyCode.Escape) && !GameConfig.getPaused())
@@ -213,12 +204,7 @@ namespace QuaneTro
 
 			GameObject btn = GameObject.FindGameObjectWithTag ("BtnStart");
 			if (btn != null) {
-				if(Application.loadedLevelName=="t1")
-				{
-					btn.SetActive (false);
-				}else{
-					btn.SetActive (false);
-				}
+				btn.SetActive (false);
 			}
 
 			if (JoyStick != null) {
