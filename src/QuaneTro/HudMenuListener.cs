@@ -41,8 +41,8 @@ namespace QuaneTro
 		
 		private bool isBuyCompleted;
 
-		public GameObject ballPos;//new
-		public GameObject speedometer;//new
+		public GameObject ballPos;
+		public GameObject speedometer;
 
 
 		public GameObject PlayerObj;
@@ -74,8 +74,8 @@ namespace QuaneTro
 			GameConstants.BallpositionStore.Clear ();
 			GameConstants.ViewCheck = true;
 			
-			ballPos = GameObject.FindGameObjectWithTag ("Player");//new
-			speedometer = GameObject.FindGameObjectWithTag ("panel");//new
+			ballPos = GameObject.FindGameObjectWithTag ("Player");
+			speedometer = GameObject.FindGameObjectWithTag ("panel");
 			PlayerObj = GameObject.FindGameObjectWithTag ("Player");
 			joyStickButton.SetActive(false);
 			hand.SetActive(false);
@@ -179,7 +179,7 @@ namespace QuaneTro
 			BallScript.isPlay = true;
 			loc.transform.position = ballPos.transform.position ;
 			
-			Invoke("DestroyParticles",5);//new
+			Invoke("DestroyParticles",5);
 			powerBar.SetActive(true);
 			shootbtn.SetActive(true);
 			
