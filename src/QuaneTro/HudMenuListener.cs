@@ -168,16 +168,16 @@ namespace QuaneTro
 		}
 		
 		private  void DestroyParticles(){
-			Destroy(loc);
+			Destroy(groundAura);
 			
 		}
-		GameObject loc;
+		GameObject groundAura;
 		public void StartGame() {
 			
 			// Ground aura at the ball, removed after 5 seconds by DestroyParticles.
-			loc =Instantiate(Resources.Load ("Prefabs/CFX_GroundAura")) as GameObject;
+			groundAura =Instantiate(Resources.Load ("Prefabs/CFX_GroundAura")) as GameObject;
 			BallScript.isPlay = true;
-			loc.transform.position = ballPos.transform.position ;
+			groundAura.transform.position = ballPos.transform.position ;
 			
 			Invoke("DestroyParticles",5);
 			powerBar.SetActive(true);
